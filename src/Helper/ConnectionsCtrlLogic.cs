@@ -403,6 +403,7 @@ namespace MVShared.View.Helper
         public void AnalyzeConnectionsAndDisplay(CMIOB_Connection[] connections, MCommon.MInfraISClientInfoMain misMain, MCommon.Container.MConnection[] mConnections, ConnectionsCtrlAPI connCtrlApi, string nameForLocalComputer, CMIOB_Connection defaultInetConnection)     
         {
             ResetFieldsForNewConnectionsAnalysis();
+            this._nameForLocalComputer = nameForLocalComputer;
 
             // Only routers whose Visibility is Visible take part in router matching.
             CMIOB_TR64Router[] routers = misMain.GetTR64RouterObjects();

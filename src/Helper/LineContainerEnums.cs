@@ -55,6 +55,8 @@ namespace MVShared.View.Helper
                 return false;
             if (!string.Equals(this.TextBack, data.TextBack))
                 return false;
+            if (!string.Equals(this.TextConnectionTypeAndDuration, data.TextConnectionTypeAndDuration))
+                return false;
 
             if (this.CornerFront != data.CornerFront)
                 return false;
@@ -124,6 +126,7 @@ namespace MVShared.View.Helper
             sb.AppendFormat("TextFront: {0}\n", this.TextFront);
             sb.AppendFormat("TextMiddle: {0}\n", this.TextMiddle);
             sb.AppendFormat("TextBack: {0}\n", this.TextBack);
+            sb.AppendFormat("TextConnectionTypeAndDuration: {0}\n", this.TextConnectionTypeAndDuration);
 
             return sb.ToString();
         }
