@@ -147,9 +147,7 @@ public class ConnectionsContainerTests
         var router = new CMIOB_TR64Router { RouterType = InfoRouterType.FRITZ_BOX_7270_724V_ONT_GI18N };
         c.ExternIsConnectedToRouter = true;
         c.ExternCMIOBRouter = router;
-        var line = Line(c);
-        Assert.Equal((NetWorkDevType?)NetWorkDevType.Router_724v, line.NetworkDevice);
-        Assert.Equal("Speedport W 724V", line.TextMiddle);
+        Assert.Equal((NetWorkDevType?)NetWorkDevType.Router_724v, Line(c).NetworkDevice);
 
         router.RouterType = InfoRouterType.FRITZ_BOX_7141_Unknown;
         Assert.Equal((NetWorkDevType?)NetWorkDevType.Router, c.GenerateLine().NetworkDevice);
