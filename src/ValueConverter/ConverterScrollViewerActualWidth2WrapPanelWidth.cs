@@ -11,7 +11,8 @@ namespace MVShared.View.ValueConverter
     class ConverterScrollViewerActualWidth2WrapPanelWidth : IValueConverter
     {
         /// <summary>
-        /// Subtracts a fixed 10 from the input. Example: an input of 400 gives 390.
+        /// Subtracts a fixed 10 from the input, but never goes below 0. Example: an input of 400
+        /// gives 390.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
@@ -25,7 +26,7 @@ namespace MVShared.View.ValueConverter
                 Double wrapWidth = (Double)value;
                 if (wrapWidth != double.NaN)
                 {
-                    res = wrapWidth - 10.0;
+                    res = Math.Max(0.0, wrapWidth - 10.0);
                 }
             }
 
@@ -41,8 +42,8 @@ namespace MVShared.View.ValueConverter
     class ConverterScrollViewerActualWidth2WrapPanelWidthMargin50 : IValueConverter
     {
         /// <summary>
-        /// Widths over 50 lose 60, while others lose only 10. Examples: 300 gives 240, 50 gives 40,
-        /// and 40 gives 30.
+        /// Widths over 50 lose 60, while others lose only 10, and the result never goes below 0.
+        /// Examples: 300 gives 240, 55 gives 0, 50 gives 40, and 40 gives 30.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
@@ -57,9 +58,9 @@ namespace MVShared.View.ValueConverter
                 if (wrapWidth != double.NaN)
                 {
                     if (wrapWidth > 50)
-                        res = wrapWidth - 60.0;
+                        res = Math.Max(0.0, wrapWidth - 60.0);
                     else
-                        res = wrapWidth - 10.0;
+                        res = Math.Max(0.0, wrapWidth - 10.0);
                 }
             }
 
