@@ -71,7 +71,6 @@ namespace MVShared.View.Controls
         /// </summary>
         public bool SetSingleLineImagesStrings(LineContainerImagesStrings li, int index)
         {
-            bool retVal = false;
             if ((this.Lines != null) && (index >= 0) && (index < 3))
             {
                 // Text and visibility come from the same source string, so a null or empty value
@@ -178,8 +177,7 @@ namespace MVShared.View.Controls
                 }
             }
 
-            retVal = true;
-            return retVal;
+            return true;
         }
 
         /// <summary>
