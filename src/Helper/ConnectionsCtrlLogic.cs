@@ -251,7 +251,6 @@ namespace MVShared.View.Helper
             {
                 if (isOnline == true)
                 {
-                    #region ORIGINAL-LOGIC
                     // Nothing valid but the online probe succeeded: a plain connected
                     // host-to-Internet wire marked as the default route.
                     LineContainerEnums lineA = new LineContainerEnums();
@@ -266,12 +265,10 @@ namespace MVShared.View.Helper
                     lineA.TextBack = "Internet";
                     lineA.IsDefaultRouteToInternet = true;
                     this._lineToSet1 = lineA;
-                    #endregion
                 }
                 else
                 {
 
-                    #region ORIGINAL-LOGIC
                     LineContainerEnums lineA = new LineContainerEnums();
                     lineA.ImageFront = StartEndpointType.LocalHost;
                     lineA.TextFront = _nameForLocalComputer;
@@ -287,7 +284,6 @@ namespace MVShared.View.Helper
                     lineA.TextBack = "Internet";
                     lineA.IsDefaultRouteToInternet = true;
                     this._lineToSet1 = lineA;
-                    #endregion
                 }
 
                 lanAdded = true;
